@@ -482,6 +482,7 @@ namespace EyeCUApp
 		private System.Windows.Forms.ToolStripMenuItem camToggleBtn;
 		private System.Windows.Forms.Label camToggleLabel;
 		private System.Windows.Forms.ToolStripMenuItem viewModeBtn;
+		private System.Windows.Forms.ToolStripMenuItem globalStatsBtn;
 		private System.Windows.Forms.Label viewModeIndicator;
 		private System.Windows.Forms.Label lineViewLabel;
 		private System.Windows.Forms.Label polygonLabel;

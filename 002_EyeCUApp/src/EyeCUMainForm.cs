@@ -883,7 +883,7 @@ namespace EyeCUApp
 					camList.Clear();
 					string line = sReader.ReadLine();
 					string line1;
-					string[] counts = line.Split(",");
+					string[] counts = line.Split(',');
 					int numPoints = Convert.ToInt32(counts[0]);
 					int numEdges = Convert.ToInt32(counts[1]);
 					int numCams = Convert.ToInt32(counts[2]);
@@ -894,19 +894,19 @@ namespace EyeCUApp
 						// 0 reads nothing, so its separator is then read as the next section's
 						// first record.
 						line1 = sReader.ReadLine();
-						string[] split = line1.Split(",");
+						string[] split = line1.Split(',');
 						for (int i = 0; i < numPoints; i++)
 						{
 							Point p = new Point(Convert.ToInt32(split[0]), Convert.ToInt32(split[1]));
 							pointList.Add(p);
 							line1 = sReader.ReadLine();
-							split = line1.Split(",");
+							split = line1.Split(',');
 						}
 					}
 					if (numEdges > 0)
 					{
 						line1 = sReader.ReadLine();
-						string[] split = line1.Split(",");
+						string[] split = line1.Split(',');
 						for (int i = 0; i < numEdges; i++)
 						{
 							Point point1 = new Point(Convert.ToInt32(split[0]), Convert.ToInt32(split[1]));
@@ -914,13 +914,13 @@ namespace EyeCUApp
 							Edge edge = new Edge(point1, point2);
 							edges.Add(edge);
 							line1 = sReader.ReadLine();
-							split = line1.Split(",");
+							split = line1.Split(',');
 						}
 					}
 					if (numCams > 0)
 					{
 						line1 = sReader.ReadLine();
-						string[] split = line1.Split(",");
+						string[] split = line1.Split(',');
 						for (int i = 0; i < numCams; i++)
 						{
 							Point point1 = new Point(Convert.ToInt32(split[0]), Convert.ToInt32(split[1]));
@@ -935,7 +935,7 @@ namespace EyeCUApp
 							Camera cam = new Camera(point1, edge, camFOV, color, activeState);
 							camList.Add(cam);
 							line1 = sReader.ReadLine();
-							split = line1.Split(",");
+							split = line1.Split(',');
 						}
 						// The warning appears only when cameras were loaded, since moving a wall
 						// clears them.
