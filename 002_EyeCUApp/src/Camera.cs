@@ -48,10 +48,10 @@ namespace EyeCUApp
         }
 
         /// <summary>
-        /// Appends to the existing region rather than replacing it, so calling twice keeps the
-        /// earlier points too.
+        /// Replaces the existing region, so calling twice keeps only the latest points.
         /// </summary>
         public void setRegion(List<Point> P) {
+            polyRegion.Clear();
             foreach (Point p in P) {
                 polyRegion.Add(p);
             }

@@ -87,6 +87,7 @@ namespace EyeCUApp
 			// range checks in this file use Width and Height.
 			ECUbtm = new Bitmap(Width, Height);
 			ECUbtg = Graphics.FromImage(ECUbtm);
+			ECUbtg.Clear(BackColor);
 			lineClr = Color.Black;
 			selectClr = Color.Blue;
 			camColor = Color.Gray;
@@ -110,7 +111,7 @@ namespace EyeCUApp
 				//We know we need redraw the building only if any of the event-checkers are true.
 				//Only refresh for this program if one of the event flags is true.
 				if (readIn || newPoint || pointsSelected || dupPoint || newEdge || pointsChanged || newCam || clearFlag || delRefresh || camToggled || fovToggle)
-					Refresh();
+					Invoke(new MethodInvoker(Refresh));
 			}
 		}
 		/// <summary>
@@ -1810,7 +1811,7 @@ namespace EyeCUApp
 							for (int k = itPoint; k < itPoint + endingPoint; k++)                                                                               // iterate through set of pixels continuously until end of boundary (2nd wall of the two we crossed above)...
 							{
 								pixel = ECUbtm.GetPixel(k, i);
-								if ((pixel.R != BackColor.R || pixel.G != BackColor.G || pixel.G != BackColor.G) && !(pixel.R == 0 && pixel.G == 0 && pixel.B == 0))            // if the pixel is NOT background color...
+								if ((pixel.R != BackColor.R || pixel.G != BackColor.G || pixel.B != BackColor.B) && !(pixel.R == 0 && pixel.G == 0 && pixel.B == 0))            // if the pixel is NOT background color...
 								{
 									foreach (Camera camera in camList)
 									{

@@ -13,9 +13,13 @@ static class Ui
     const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
     static readonly string[] paintFlags = { "readIn", "newPoint", "pointsSelected", "dupPoint", "newEdge", "pointsChanged", "newCam", "clearFlag", "delRefresh", "camToggled", "fovToggle" };
 
-    /// <summary>What Main does before Application.Run, then the form shown.</summary>
+    /// <summary>
+    /// What Main does before Application.Run, then the form shown. Handle access from another
+    /// thread throws, so a redraw that run() does not hand to the form's thread is never served.
+    /// </summary>
     public static EyeCUMainForm Start()
     {
+        Control.CheckForIllegalCrossThreadCalls = true;
         ApplicationConfiguration.Initialize();
         EyeCUMainForm form = new EyeCUMainForm();
         form.Show();
@@ -39,9 +43,11 @@ static class Ui
     /// <summary>Waits until run() and the paint handler have served every redraw flag.</summary>
     public static void Settle(Form form)
     {
-        DateTime end = DateTime.Now.AddSeconds(20);
-        while (paintFlags.Any(flag => Get<bool>(form, flag)) && DateTime.Now < end)
+        DateTime end = DateTime.Now.AddSeconds(10);
+        while (paintFlags.Any(flag => Get<bool>(form, flag)))
         {
+            if (DateTime.Now > end)
+                throw new TimeoutException("Not redrawn: " + string.Join(", ", paintFlags.Where(flag => Get<bool>(form, flag))));
             Application.DoEvents();
             Thread.Sleep(5);
         }
@@ -74,7 +80,8 @@ static class Ui
 
     /// <summary>
     /// Runs call; each modal dialog that opens meanwhile gets the next answer, and one past the
-    /// answers is cancelled. Returns what the dialogs said: a message box's text, else the title.
+    /// answers is cancelled. An answer runs from the dialog's own loop, so it may open another
+    /// dialog. Returns what the dialogs said: a message box's text, else the title.
     /// </summary>
     public static List<string> Answer(Action call, params Action<Form>[] answers)
     {
@@ -89,7 +96,8 @@ static class Ui
                 return;
             done.Add(dialog);
             seen.Add(dialog.GetType().Name == "MessageBoxForm" ? Get<string>(dialog, "msgbox_text") : dialog.Text);
-            (queue.Count > 0 ? queue.Dequeue() : Press(DialogResult.Cancel))(dialog);
+            Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : Press(DialogResult.Cancel);
+            dialog.BeginInvoke(new Action(() => answer(dialog)));
         };
         timer.Start();
         call();
@@ -99,11 +107,22 @@ static class Ui
 
     public static Action<Form> Press(DialogResult result) => dialog => dialog.DialogResult = result;
 
-    /// <summary>Fills Initial Camera Settings and presses OK.</summary>
-    public static Action<Form> Settings(string fov) => dialog =>
+    /// <summary>Fills Initial Camera Settings, opens its Color Selector when asked, presses OK.</summary>
+    public static Action<Form> Settings(string fov, bool pickColor = false) => dialog =>
     {
         Get<TextBox>(dialog, "FOVtb").Text = fov;
+        if (pickColor)
+            Get<Button>(dialog, "colorSelectButton").PerformClick();
         Get<Button>(dialog, "OKButton").PerformClick();
+    };
+
+    /// <summary>Types red, green and blue into the Color Selector and presses Done.</summary>
+    public static Action<Form> Color(object red, object green, object blue) => dialog =>
+    {
+        Get<TextBox>(dialog, "tbRed").Text = red.ToString();
+        Get<TextBox>(dialog, "tbGrn").Text = green.ToString();
+        Get<TextBox>(dialog, "tbBlue").Text = blue.ToString();
+        Get<Button>(dialog, "Submit").PerformClick();
     };
 
     /// <summary>Types a path into a Save or Open dialog and presses its button.</summary>
