@@ -146,7 +146,7 @@ namespace EyeCUApp
             // blueLabel
             // 
             blueLabel.AutoSize = true;
-            blueLabel.Location = new Point(6, 89);
+            blueLabel.Location = new Point(6, 53);
             blueLabel.Name = "blueLabel";
             blueLabel.Size = new Size(30, 15);
             blueLabel.TabIndex = 2;
@@ -155,7 +155,7 @@ namespace EyeCUApp
             // greenLabel
             // 
             greenLabel.AutoSize = true;
-            greenLabel.Location = new Point(6, 53);
+            greenLabel.Location = new Point(6, 89);
             greenLabel.Name = "greenLabel";
             greenLabel.Size = new Size(38, 15);
             greenLabel.TabIndex = 1;

@@ -20,4 +20,16 @@ public class StatisticsTests : IDisposable
         Assert.Equal(new[] { "113100", "79599", "70%" }, Stats());
         Assert.True(Ui.Get<GroupBox>(form, "statsBox").Visible);
     }
+
+    [Fact]
+    public void StatisticsAreRefusedOutsideCompleteVisionAndForAnOpenOutline()
+    {
+        Ui.Room(form);
+        Assert.StartsWith("Cannot display statistics if you're not viewing the cameras' full FOV!", Assert.Single(Ui.Answer(() => Ui.Menu(form, "globalStatsBtn"))));
+        Ui.Menu(form, "deleteEdgeBtn");
+        Ui.Answer(() => Ui.Click(form, 400, 200), Ui.Press(DialogResult.OK));
+        Ui.Menu(form, "viewModeBtn");
+        Assert.StartsWith("Your building is not a polygon", Assert.Single(Ui.Answer(() => Ui.Menu(form, "globalStatsBtn"))));
+        Assert.False(Ui.Get<GroupBox>(form, "statsBox").Visible);
+    }
 }

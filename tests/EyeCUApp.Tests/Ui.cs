@@ -11,6 +11,7 @@ namespace EyeCUApp.Tests;
 static class Ui
 {
     const BindingFlags All = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+    static bool answering;
     static readonly string[] paintFlags = { "readIn", "newPoint", "pointsSelected", "dupPoint", "newEdge", "pointsChanged", "newCam", "clearFlag", "delRefresh", "camToggled", "fovToggle" };
 
     /// <summary>
@@ -54,16 +55,29 @@ static class Ui
         Application.DoEvents();
     }
 
-    public static void Menu(Form form, string item)
+    public static void Menu(Form form, string item) => Guard(() =>
     {
         Get<ToolStripMenuItem>(form, item).PerformClick();
         Settle(form);
-    }
+    });
 
-    public static void Mouse(Form form, string handler, int x, int y)
+    public static void Mouse(Form form, string handler, int x, int y) => Guard(() =>
     {
         Call(form, handler, form, new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
         Settle(form);
+    });
+
+    /// <summary>Outside Answer, a dialog is not expected: it is cancelled and the step fails.</summary>
+    static void Guard(Action call)
+    {
+        if (answering)
+        {
+            call();
+            return;
+        }
+        List<string> seen = Answer(call);
+        if (seen.Count > 0)
+            throw new InvalidOperationException("Unexpected dialog: " + string.Join(" | ", seen));
     }
 
     public static void Click(Form form, int x, int y) => Mouse(form, "ClickHandler", x, y);
@@ -100,8 +114,16 @@ static class Ui
             dialog.BeginInvoke(new Action(() => answer(dialog)));
         };
         timer.Start();
-        call();
-        timer.Stop();
+        answering = true;
+        try
+        {
+            call();
+        }
+        finally
+        {
+            answering = false;
+            timer.Stop();
+        }
         return seen;
     }
 
