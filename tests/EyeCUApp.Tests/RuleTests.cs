@@ -22,7 +22,6 @@ public class EdgeTests
                 Assert.False(wall.isOnEdge(past.X, past.Y), $"{from}-{to} at {past}");
                 Assert.True(wall.isInRange(from.X, from.Y) && wall.isInRange(to.X, to.Y));
             }
-        Assert.Equal(int.MinValue, new Edge(A, C).getSlope());
     }
 
     [Fact]

@@ -139,7 +139,7 @@ static class Ui
     };
 
     /// <summary>Types red, green and blue into the Color Selector and presses Done.</summary>
-    public static Action<Form> Color(object red, object green, object blue) => dialog =>
+    public static Action<Form> Color(int red, int green, int blue) => dialog =>
     {
         Get<TextBox>(dialog, "tbRed").Text = red.ToString();
         Get<TextBox>(dialog, "tbGrn").Text = green.ToString();
