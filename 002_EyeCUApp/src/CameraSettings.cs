@@ -82,7 +82,7 @@ namespace EyeCUApp
 
         private void colorSelectButton_Click(object sender, EventArgs e)
         {
-            ColorSelector dialog = new ColorSelector(); //opens up the new form for color selection
+            using ColorSelector dialog = new ColorSelector(); //opens up the new form for color selection
             // Passing the current values lets the picker open showing the last chosen colour.
             dialog.Red = camRed; //stores previous values to pass in
             dialog.Green = camGreen;
@@ -95,10 +95,10 @@ namespace EyeCUApp
                 camBlue = dialog.Blue;
                 ColorPreview.BackColor = Color.FromArgb(dialog.Red, dialog.Green, dialog.Blue); //changes the preview
             }
-            else
+            else if (!clrdlgopened)
             {
-                // Cancelling or closing the picker resets to red, while the preview keeps whatever
-                // colour it showed before.
+                // Cancelling or closing the picker at its first opening stores the preview's red;
+                // later, the colour stored before stays, as the preview shows.
                 camRed = 255;
                 camGreen = 0;
                 camBlue = 0;

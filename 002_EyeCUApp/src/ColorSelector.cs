@@ -35,9 +35,11 @@ namespace EyeCUApp
         {
             //setting some basic values
             Bitmap bmp = (Bitmap)pictureBox1.Image;
-            // Mouse coordinates are used as bitmap pixels directly, which only lines up when the
-            // stretched image matches the control size.
-            Color c = bmp.GetPixel(e.X, e.Y);
+            // A drag that leaves the picture keeps sending moves from outside it.
+            if (!pictureBox1.ClientRectangle.Contains(e.Location))
+                return;
+            // Mouse coordinates are scaled to the stretched image's pixels.
+            Color c = bmp.GetPixel(e.X * bmp.Width / pictureBox1.Width, e.Y * bmp.Height / pictureBox1.Height);
             RGBPreviewer.BackColor = c;
             RGBValues.Text = "Red: " + c.R + " G: " + c.G + " B: " + c.B;
         }
@@ -46,7 +48,7 @@ namespace EyeCUApp
         {
             Bitmap bmp = (Bitmap)pictureBox1.Image;
             // Clicking copies the pixel into the text boxes so Done returns exactly that colour.
-            Color c = bmp.GetPixel(e.X, e.Y);
+            Color c = bmp.GetPixel(e.X * bmp.Width / pictureBox1.Width, e.Y * bmp.Height / pictureBox1.Height);
             tbRed.Text = c.R.ToString();
             tbGrn.Text = c.G.ToString();
             tbBlue.Text = c.B.ToString();

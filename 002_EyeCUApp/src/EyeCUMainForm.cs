@@ -110,8 +110,10 @@ namespace EyeCUApp
 				//This means that, by default, when we are idle, we do not need to draw on the screen.
 				//We know we need redraw the building only if any of the event-checkers are true.
 				//Only refresh for this program if one of the event flags is true.
+				//A redraw asked for while the form closes finds no window left, and run() then ends.
 				if (readIn || newPoint || pointsSelected || dupPoint || newEdge || pointsChanged || newCam || clearFlag || delRefresh || camToggled || fovToggle)
-					Invoke(new MethodInvoker(Refresh));
+					try { Invoke(new MethodInvoker(Refresh)); }
+					catch (InvalidOperationException) when (!isRunning) { }
 			}
 		}
 		/// <summary>
@@ -575,7 +577,7 @@ namespace EyeCUApp
 						if (edge.isOnEdge(e.X, e.Y) && pixel.R == 0x00 && pixel.G == 0x00 && pixel.B == 0x00)
 						{
 							Point p = new Point(e.X, e.Y);
-							CameraSettings settings = new CameraSettings();
+							using CameraSettings settings = new CameraSettings();
 							settings.FOV = 0;
 							settings.camRed = 0;
 							settings.camGreen = 0;
@@ -807,7 +809,7 @@ namespace EyeCUApp
 			saveDialog.RestoreDirectory = true;
 			if (saveDialog.ShowDialog() == DialogResult.OK)
 			{
-				Stream fileStream = saveDialog.OpenFile();
+				using Stream fileStream = saveDialog.OpenFile();
 				try
 				{
 					StreamWriter sWriter = new StreamWriter(fileStream);
@@ -873,7 +875,7 @@ namespace EyeCUApp
 			dialog.RestoreDirectory = true;
 			if (dialog.ShowDialog() == DialogResult.OK)
 			{
-				Stream fileStream = dialog.OpenFile();
+				using Stream fileStream = dialog.OpenFile();
 				try
 				{
 					StreamReader sReader = new StreamReader(fileStream);
@@ -1069,14 +1071,14 @@ namespace EyeCUApp
 					}
 				}
 			}
-			// No wall was crossed, so the perpendicular is ended at the form's left or right
-			// border.
+			// No wall was crossed, so the perpendicular is ended at the nearer of the form's left
+			// and right borders, or for a vertical one, of its top and bottom borders.
 			if (intersection == int.MaxValue)
 			{
 				if (interSlope != int.MinValue)
 				{
 					double pt1PerpDistance = Math.Sqrt(Math.Pow(0 - theCam.getCameraLoc().X, 2) + Math.Pow(camIntercept - theCam.getCameraLoc().Y, 2));
-					double pt2PerpDistance = Math.Sqrt(Math.Pow(Width - theCam.getCameraLoc().X, 2) + Math.Pow(Width * interSlope - theCam.getCameraLoc().Y, 2));
+					double pt2PerpDistance = Math.Sqrt(Math.Pow(Width - theCam.getCameraLoc().X, 2) + Math.Pow(Width * interSlope + camIntercept - theCam.getCameraLoc().Y, 2));
 					if (pt1PerpDistance < pt2PerpDistance)
 					{
 						intersection = 0;
@@ -1094,13 +1096,13 @@ namespace EyeCUApp
 					double pt2PerpDistance = Math.Sqrt(Math.Pow(Height - theCam.getCameraLoc().Y, 2));
 					if (pt1PerpDistance < pt2PerpDistance)
 					{
-						intersection = 0;
-						interToWall2 = camIntercept;
+						intersection = theCam.getCameraLoc().X;
+						interToWall2 = 0;
 					}
 					else
 					{
-						intersection = (double)Width;
-						interToWall2 = (interSlope * (double)Width) + camIntercept;
+						intersection = theCam.getCameraLoc().X;
+						interToWall2 = Height;
 					}
 				}
 			}
@@ -1146,8 +1148,8 @@ namespace EyeCUApp
 						interToWall1 = 0;
 					}
 				}
-				// intersection2 != intersection skips a hit at exactly the perpendicular end's X.
-				if (intersection2 != intersection &&
+				// A hit at exactly the perpendicular's end is skipped.
+				if ((intersection2 != intersection || interToWall1 != interToWall2) &&
 					edges.IndexOf(edge) != indexOfHomeEdge && intersection2 > 0 && intersection2 < Width &&
 					edge.isOnEdge((int)intersection2, (int)interToWall1) && !theCam.getHomeEdge().isOnEdge((int)intersection2, (int)interToWall1))
 				{
@@ -1220,7 +1222,7 @@ namespace EyeCUApp
 						interToWall4 = 0;
 					}
 				}
-				if (intersection4 != intersection &&
+				if ((intersection4 != intersection || interToWall4 != interToWall2) &&
 					edges.IndexOf(edge) != indexOfHomeEdge && intersection4 > 0 && intersection4 < Width &&
 					edge.isOnEdge((int)intersection4, (int)interToWall4) && !theCam.getHomeEdge().isOnEdge((int)intersection4, (int)interToWall4))
 				{
@@ -1305,8 +1307,8 @@ namespace EyeCUApp
 				return;
 			}
 			int intersectingPointChecker = 0;															// this is a general purpose variable for intersection collision detection;
-			// The walk ends only when holderCorner becomes side 2. That happens once a wall
-			// leaving the current corner also contains side 2.
+			// The walk ends when holderCorner becomes side 2, once a wall leaving the current
+			// corner also contains side 2, or when no unused corner is left to walk to.
 			while (holderCorner != tempScanSlopeSide)													// while our holder corner isn't the scanning edge's point (should be passed in upon condition check false).
 			{
 				// The slope is taken from the camera to the point 5 px up and left of the corner,
@@ -1391,6 +1393,7 @@ namespace EyeCUApp
 																									//		that we would be violating by using this holder corner as is, we now move
 																									//		to the next edge found and do collision checks there
 				intersectingPointChecker = 0;
+				Point lastCorner = holderCorner;
 				foreach (Edge edge in edges)
 				{
 					if (edge.getPointA() == holderCorner)                                           // if holderCorner matches the of one of the two point objects within edge...
@@ -1438,6 +1441,8 @@ namespace EyeCUApp
 						}
 					}
 				}
+				if (holderCorner == lastCorner)
+					break;
 			}
 			// Side 2 closes the list. FillPolygon joins it back to the camera point.
 			polygonPoints.Add(tempScanSlopeSide);
@@ -1801,10 +1806,9 @@ namespace EyeCUApp
 							if (result)                                                                                                                   // if we've decided we're in a boundary, store the value it will "add up til" at end of loop iterative procedure
 								endingPoint++;
 
-						}
-						// The span is checked once per row, after the row's scan. Pixels that are
-						// neither background nor black count as camera view, unless they fall in a
-						// camera's dot square.
+						// Each span is checked as soon as its second crossing closes it, inside the column scan.
+						// Pixels that are neither background nor black count as camera view, unless they fall
+						// in a camera's dot square.
 						if (lines % 2 == 0)                                                                                                               // if we've scanned 2 wall boundaries...
 						{
 							bool continueIt = false;
@@ -1813,6 +1817,7 @@ namespace EyeCUApp
 								pixel = ECUbtm.GetPixel(k, i);
 								if ((pixel.R != BackColor.R || pixel.G != BackColor.G || pixel.B != BackColor.B) && !(pixel.R == 0 && pixel.G == 0 && pixel.B == 0))            // if the pixel is NOT background color...
 								{
+									continueIt = false;
 									foreach (Camera camera in camList)
 									{
 										if (k >= camera.getCameraLoc().X - camOffset && k <= camera.getCameraLoc().X + camOffset &&
@@ -1830,6 +1835,8 @@ namespace EyeCUApp
 									}
 								}
 							}
+							endingPoint = 0;
+						}
 						}
 						lines = 0;
 						result = false;

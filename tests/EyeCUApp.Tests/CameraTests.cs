@@ -7,6 +7,7 @@ public class CameraTests : IDisposable
     public void Dispose() => Ui.Close(form);
 
     List<Camera> Cameras => Ui.Get<List<Camera>>(form, "camList");
+    List<Edge> Edges => Ui.Get<List<Edge>>(form, "edges");
     Color Pixel(int x, int y) => Ui.Get<Bitmap>(form, "ECUbtm").GetPixel(x, y);
 
     [Fact]
@@ -26,6 +27,40 @@ public class CameraTests : IDisposable
         Assert.Equal((new Point(700, 400), new Point(300, 399)), (cam.getSide1(), cam.getSide2()));
         Assert.Equal(new[] { new Point(500, 200), new Point(700, 400), new Point(695, 495), new Point(305, 495), new Point(300, 399) }, cam.getRegion());
         Assert.Equal(Color.Red.ToArgb(), Pixel(600, 300).ToArgb());
+
+        // A narrow view from the left wall ends on the right wall, as the perpendicular does.
+        Ui.Camera(form, 300, 350, Ui.Settings("20"));
+        Assert.Equal((new Point(700, 421), new Point(700, 278)), (Cameras[1].getSide1(), Cameras[1].getSide2()));
+    }
+
+    [Fact]
+    public void ACameraOnALoneWallLooksTowardTheNearerBorder()
+    {
+        Ui.Menu(form, "EnterDrawBtn");
+        Point[] ends = { new Point(900, 300), new Point(1100, 500), new Point(300, 600), new Point(500, 600) };
+        foreach (Point p in ends)
+            Ui.Click(form, p.X, p.Y);
+        Ui.Walls(form, ends[0], ends[1]);
+        Ui.Walls(form, ends[2], ends[3]);
+        Ui.Camera(form, 1000, 400, Ui.Settings("60"));
+        Ui.Camera(form, 400, 600, Ui.Settings("90"));
+        // Up and right from the slanted wall, down from the wall near the bottom.
+        Assert.Equal((form.Width, form.Width), (Cameras[0].getSide1().X, Cameras[0].getSide2().X));
+        Assert.True(Cameras[1].getSide1().Y > 600 && Cameras[1].getSide2().Y > 600, Cameras[1].getSide1() + " " + Cameras[1].getSide2());
+    }
+
+    [Fact]
+    public void ASideRayThatLeavesAnOpenOutlineStillEndsTheRegion()
+    {
+        Ui.Room(form);
+        Ui.Menu(form, "deleteEdgeBtn");
+        Ui.Answer(() => Ui.Click(form, 300, 350), Ui.Press(DialogResult.OK));
+        // Placed as ClickHandler does, on a thread of its own so that a walk that never ends fails.
+        Camera cam = new Camera(new Point(500, 200), Edges[0], 90, Color.Red, true);
+        Thread expand = new Thread(() => Ui.Call(form, "ExpandTheLine", cam)) { IsBackground = true };
+        expand.Start();
+        Assert.True(expand.Join(10000), "The region walk never ended");
+        Assert.Equal(new[] { new Point(500, 200), new Point(700, 400), new Point(695, 495), new Point(305, 495), new Point(0, 700) }, cam.getRegion());
     }
 
     [Fact]
@@ -63,7 +98,13 @@ public class CameraTests : IDisposable
             PictureBox spectrum = Ui.Get<PictureBox>(dialog, "pictureBox1");
             steps.Add(spectrum.Image.Size.ToString());
             Ui.Call(dialog, "PBMouseDown", spectrum, new MouseEventArgs(MouseButtons.Left, 1, 100, 60, 0));
-            clicked = ((Bitmap)spectrum.Image).GetPixel(100, 60);
+            // The picture is stretched to the box, which the form's font scaling may resize.
+            Bitmap image = (Bitmap)spectrum.Image;
+            clicked = image.GetPixel(100 * image.Width / spectrum.Width, 60 * image.Height / spectrum.Height);
+            // A drag that leaves the picture leaves the hover preview as it was.
+            Ui.Call(dialog, "PBMouseMove", spectrum, new MouseEventArgs(MouseButtons.Left, 1, 100, 60, 0));
+            Exception outside = Record.Exception(() => Ui.Call(dialog, "PBMouseMove", spectrum, new MouseEventArgs(MouseButtons.Left, 1, 300, 60, 0)));
+            steps.Add(outside?.InnerException.Message ?? Ui.Get<Label>(dialog, "RGBValues").Text);
             // Each box sits beside the label of the channel it holds.
             foreach (string channel in new[] { "Red", "Green", "Blue" })
             {
@@ -84,9 +125,15 @@ public class CameraTests : IDisposable
             steps.Add(Ui.Get<Panel>(dialog, "pnlSelectedScrn").BackColor.ToString());
             Ui.Get<Button>(dialog, "Submit").PerformClick();
         };
-        Ui.Camera(form, 500, Ui.Settings("60", pickColor: true), select);
+        // The picker is opened again and cancelled: the colour picked before stays.
+        Action<Form> pickThenCancel = dialog =>
+        {
+            Ui.Get<Button>(dialog, "colorSelectButton").PerformClick();
+            Ui.Settings("60", pickColor: true)(dialog);
+        };
+        Ui.Camera(form, 500, pickThenCancel, select, Ui.Press(DialogResult.Cancel));
 
-        Assert.Equal(new[] { "{Width=282, Height=189}", "Red " + clicked.R, "Green " + clicked.G, "Blue " + clicked.B, "All colors must be a value between 0 and 255!", "None", "None",
+        Assert.Equal(new[] { "{Width=282, Height=189}", $"Red: {clicked.R} G: {clicked.G} B: {clicked.B}", "Red " + clicked.R, "Green " + clicked.G, "Blue " + clicked.B, "All colors must be a value between 0 and 255!", "None", "None",
             "Color [A=255, R=10, G=20, B=30]" }, steps);
         Assert.NotEqual(clicked.G, clicked.B);
         Assert.Equal(Color.FromArgb(10, 20, 30).ToArgb(), Assert.Single(Cameras).getColor().ToArgb());

@@ -17,8 +17,24 @@ public class StatisticsTests : IDisposable
         Ui.Camera(form, 500, Ui.Settings("90", pickColor: true), Ui.Color(form.BackColor.R, form.BackColor.G, 0));
         Ui.Menu(form, "viewModeBtn");
         Ui.Menu(form, "globalStatsBtn");
-        Assert.Equal(new[] { "113100", "79599", "70%" }, Stats());
+        Assert.Equal(new[] { "113100", "79606", "70%" }, Stats());
         Assert.True(Ui.Get<GroupBox>(form, "statsBox").Visible);
+    }
+
+    [Fact]
+    public void AViewInTheFirstOfTwoFloorSpansInARowIsCounted()
+    {
+        // A U-shaped building: rows 400 to 600 cross its left arm, then its right arm. The camera
+        // on the left wall looks at the left arm's inner wall, which is drawn first.
+        Point[] outline = { new Point(400, 600), new Point(400, 400), new Point(600, 400), new Point(600, 600), new Point(800, 600), new Point(800, 200), new Point(200, 200), new Point(200, 600) };
+        Ui.Menu(form, "EnterDrawBtn");
+        foreach (Point p in outline)
+            Ui.Click(form, p.X, p.Y);
+        Ui.Walls(form, outline.Append(outline[0]).ToArray());
+        Ui.Camera(form, 200, 500, Ui.Settings("20"));
+        Ui.Menu(form, "viewModeBtn");
+        Ui.Menu(form, "globalStatsBtn");
+        Assert.Equal(new[] { "188115", "6551", "3%" }, Stats());
     }
 
     [Fact]

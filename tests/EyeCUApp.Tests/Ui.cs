@@ -166,9 +166,12 @@ static class Ui
     }
 
     /// <summary>A camera at x on the room's top wall, placed through Create Camera(s).</summary>
-    public static List<string> Camera(Form form, int x, params Action<Form>[] answers)
+    public static List<string> Camera(Form form, int x, params Action<Form>[] answers) => Camera(form, x, 200, answers);
+
+    /// <summary>A camera at x,y on a wall, placed through Create Camera(s).</summary>
+    public static List<string> Camera(Form form, int x, int y, params Action<Form>[] answers)
     {
         Menu(form, "CameraCreatorBtn");
-        return Answer(() => Click(form, x, 200), answers);
+        return Answer(() => Click(form, x, y), answers);
     }
 }
