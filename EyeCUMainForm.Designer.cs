@@ -33,7 +33,7 @@ namespace EyeCUApp
 			this.CameraMenuBtn = new System.Windows.Forms.ToolStripMenuItem();
 			this.CameraCreatorBtn = new System.Windows.Forms.ToolStripMenuItem();
 			this.camToggleBtn = new System.Windows.Forms.ToolStripMenuItem();
-			this.setCameraFOVAngleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.exitCamPlacementBtn = new System.Windows.Forms.ToolStripMenuItem();
 			this.viewModeBtn = new System.Windows.Forms.ToolStripMenuItem();
 			this.globalStatsBtn = new System.Windows.Forms.ToolStripMenuItem();
 			this.colorDialog1 = new System.Windows.Forms.ColorDialog();
@@ -191,7 +191,7 @@ namespace EyeCUApp
 			this.CameraMenuBtn.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.CameraCreatorBtn,
 			this.camToggleBtn,
-			this.setCameraFOVAngleToolStripMenuItem});
+			this.exitCamPlacementBtn});
 			this.CameraMenuBtn.Name = "CameraMenuBtn";
 			this.CameraMenuBtn.Size = new System.Drawing.Size(60, 20);
 			this.CameraMenuBtn.Text = "Camera";
@@ -210,12 +210,12 @@ namespace EyeCUApp
 			this.camToggleBtn.Text = "Toggle Camera(s)";
 			this.camToggleBtn.Click += new System.EventHandler(this.toggleCamMode);
 			// 
-			// setCameraFOVAngleToolStripMenuItem
+			// exitCamPlacementBtn
 			// 
-			this.setCameraFOVAngleToolStripMenuItem.Name = "setCameraFOVAngleToolStripMenuItem";
-			this.setCameraFOVAngleToolStripMenuItem.Size = new System.Drawing.Size(196, 22);
-			this.setCameraFOVAngleToolStripMenuItem.Text = "Exit Camera Placement";
-			this.setCameraFOVAngleToolStripMenuItem.Click += new System.EventHandler(this.ExitDraw);
+			this.exitCamPlacementBtn.Name = "exitCamPlacementBtn";
+			this.exitCamPlacementBtn.Size = new System.Drawing.Size(196, 22);
+			this.exitCamPlacementBtn.Text = "Exit Camera Placement";
+			this.exitCamPlacementBtn.Click += new System.EventHandler(this.ExitDraw);
 			// 
 			// viewModeBtn
 			// 
@@ -463,7 +463,7 @@ namespace EyeCUApp
 		private System.Windows.Forms.ToolStripMenuItem BuildMenu;
 		private System.Windows.Forms.ToolStripMenuItem EnterDrawBtn;
 		private System.Windows.Forms.ToolStripMenuItem ExitDrawBtn;
-		private System.Windows.Forms.ToolStripMenuItem setCameraFOVAngleToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem exitCamPlacementBtn;
 		private System.Windows.Forms.ColorDialog colorDialog1;
 		private System.Windows.Forms.ColorDialog colorDialog2;
 		private System.Windows.Forms.ToolStripMenuItem NewBtn;

@@ -40,10 +40,10 @@ public class DrawingTests : IDisposable
         Assert.True(Ui.Get<Label>(form, "defLabel").Visible);
 
         Ui.Camera(form, 500, Ui.Settings("90"));
-        List<string> warning = Ui.Answer(() => Ui.Menu(form, "setCameraFOVAngleToolStripMenuItem"), Ui.Press(DialogResult.Cancel));
+        List<string> warning = Ui.Answer(() => Ui.Menu(form, "exitCamPlacementBtn"), Ui.Press(DialogResult.Cancel));
         Assert.StartsWith("WARNING: ATTEMPTING TO MOVE ANY WALLS", Assert.Single(warning));
         Assert.True(Ui.Get<bool>(form, "inCamPlacement"));
-        Ui.Answer(() => Ui.Menu(form, "setCameraFOVAngleToolStripMenuItem"), Ui.Press(DialogResult.OK));
+        Ui.Answer(() => Ui.Menu(form, "exitCamPlacementBtn"), Ui.Press(DialogResult.OK));
         Assert.False(Ui.Get<bool>(form, "inCamPlacement"));
         Assert.False(Ui.Get<Label>(form, "cdLabel").Visible);
     }
@@ -53,7 +53,7 @@ public class DrawingTests : IDisposable
     {
         Ui.Room(form);
         Ui.Camera(form, 500, Ui.Settings("90"));
-        Ui.Answer(() => Ui.Menu(form, "setCameraFOVAngleToolStripMenuItem"), Ui.Press(DialogResult.OK));
+        Ui.Answer(() => Ui.Menu(form, "exitCamPlacementBtn"), Ui.Press(DialogResult.OK));
         Ui.Mouse(form, "EyeCUMainForm_MouseDown", 302, 203);
         Ui.Mouse(form, "EyeCUMainForm_MouseMove", 252, 153);
         Ui.Mouse(form, "EyeCUMainForm_MouseUp", 252, 153);
