@@ -222,13 +222,13 @@ namespace EyeCUApp
 									// Dragging removes all cameras, so only points and walls are
 									// redrawn.
 									this.ECUbtg.Clear(this.BackColor);
-									foreach (Point current in this.pointList)
+									foreach (Point p in this.pointList)
 									{
-										this.ECUbtg.FillEllipse(this.lineBrush, current.X - vertOffset, current.Y - vertOffset,
+										this.ECUbtg.FillEllipse(this.lineBrush, p.X - vertOffset, p.Y - vertOffset,
 											vertDiam, vertDiam);
 									}
-									foreach (Edge current2 in this.edges)
-										ECUbtg.DrawLine(this.wallPen, current2.getPointA(), current2.getPointB());
+									foreach (Edge edge in this.edges)
+										ECUbtg.DrawLine(this.wallPen, edge.getPointA(), edge.getPointB());
 									calcBuildingArea();
 									this.pointsChanged = false;
 								}
@@ -302,33 +302,33 @@ namespace EyeCUApp
 													// A full redraw, so a camera switched off loses its
 													// view from the buffer.
 													this.ECUbtg.Clear(this.BackColor);
-													foreach (Point current2 in this.pointList)
+													foreach (Point p in this.pointList)
 													{
-														this.ECUbtg.FillEllipse(this.lineBrush, current2.X - vertOffset, current2.Y - vertOffset, vertDiam,
+														this.ECUbtg.FillEllipse(this.lineBrush, p.X - vertOffset, p.Y - vertOffset, vertDiam,
 															vertDiam);
 													}
-													foreach (Camera current3 in this.camList)
+													foreach (Camera cam in this.camList)
 													{
-														if (current3.getActiveState())
+														if (cam.getActiveState())
 														{
-															this.ECUbtg.FillEllipse(this.camBrush, current3.getCameraLoc().X - camOffset,
-																current3.getCameraLoc().Y - camOffset, camDiam, camDiam);
+															this.ECUbtg.FillEllipse(this.camBrush, cam.getCameraLoc().X - camOffset,
+																cam.getCameraLoc().Y - camOffset, camDiam, camDiam);
 															if (lineViewMode)
 															{
-																this.ECUbtg.DrawLine(new Pen(current3.getColor(), penWidth), current3.getCameraLoc(), current3.getSide1());
-																this.ECUbtg.DrawLine(new Pen(current3.getColor(), penWidth), current3.getCameraLoc(), current3.getSide2());
+																this.ECUbtg.DrawLine(new Pen(cam.getColor(), penWidth), cam.getCameraLoc(), cam.getSide1());
+																this.ECUbtg.DrawLine(new Pen(cam.getColor(), penWidth), cam.getCameraLoc(), cam.getSide2());
 															}
 															else
-																this.ECUbtg.FillPolygon(new SolidBrush(current3.getColor()), current3.getRegion().ToArray());
+																this.ECUbtg.FillPolygon(new SolidBrush(cam.getColor()), cam.getRegion().ToArray());
 														}
 														else
 														{
-															ECUbtg.FillEllipse(new SolidBrush(current3.getColor()), current3.getCameraLoc().X - camOffset,
-																current3.getCameraLoc().Y - camOffset, camDiam, camDiam);
+															ECUbtg.FillEllipse(new SolidBrush(cam.getColor()), cam.getCameraLoc().X - camOffset,
+																cam.getCameraLoc().Y - camOffset, camDiam, camDiam);
 														}
 													}
-													foreach (Edge current4 in this.edges)
-														this.ECUbtg.DrawLine(this.wallPen, current4.getPointA(), current4.getPointB());
+													foreach (Edge edge in this.edges)
+														this.ECUbtg.DrawLine(this.wallPen, edge.getPointA(), edge.getPointB());
 													foreach (Camera cam in this.camList)
 													{
 														if (cam.getActiveState())
@@ -350,28 +350,28 @@ namespace EyeCUApp
 														if (lineViewMode)
 														{
 															this.ECUbtg.Clear(this.BackColor);
-															foreach (Point current2 in this.pointList)
+															foreach (Point p in this.pointList)
 															{
-																this.ECUbtg.FillEllipse(this.lineBrush, current2.X - vertOffset, current2.Y - vertOffset, vertDiam,
+																this.ECUbtg.FillEllipse(this.lineBrush, p.X - vertOffset, p.Y - vertOffset, vertDiam,
 																	vertDiam);
 															}
-															foreach (Camera current3 in this.camList)
+															foreach (Camera cam in this.camList)
 															{
-																if (current3.getActiveState())
+																if (cam.getActiveState())
 																{
-																	this.ECUbtg.FillEllipse(this.camBrush, current3.getCameraLoc().X - camOffset,
-																		current3.getCameraLoc().Y - camOffset, camDiam, camDiam);
-																	ECUbtg.DrawLine(new Pen(current3.getColor(), penWidth), current3.getCameraLoc(), current3.getSide1());
-																	ECUbtg.DrawLine(new Pen(current3.getColor(), penWidth), current3.getCameraLoc(), current3.getSide2());
+																	this.ECUbtg.FillEllipse(this.camBrush, cam.getCameraLoc().X - camOffset,
+																		cam.getCameraLoc().Y - camOffset, camDiam, camDiam);
+																	ECUbtg.DrawLine(new Pen(cam.getColor(), penWidth), cam.getCameraLoc(), cam.getSide1());
+																	ECUbtg.DrawLine(new Pen(cam.getColor(), penWidth), cam.getCameraLoc(), cam.getSide2());
 																}
 																else
 																{
-																	ECUbtg.FillEllipse(new SolidBrush(current3.getColor()), current3.getCameraLoc().X - camOffset,
-																		current3.getCameraLoc().Y - camOffset, camDiam, camDiam);
+																	ECUbtg.FillEllipse(new SolidBrush(cam.getColor()), cam.getCameraLoc().X - camOffset,
+																		cam.getCameraLoc().Y - camOffset, camDiam, camDiam);
 																}
 															}
-															foreach (Edge current4 in this.edges)
-																this.ECUbtg.DrawLine(this.wallPen, current4.getPointA(), current4.getPointB());
+															foreach (Edge edge in this.edges)
+																this.ECUbtg.DrawLine(this.wallPen, edge.getPointA(), edge.getPointB());
 															foreach (Camera cam in this.camList)
 															{
 																if (cam.getActiveState())
@@ -508,14 +508,14 @@ namespace EyeCUApp
 				}
 				else
 				{
-					foreach (Point current in this.pointList)
+					foreach (Point vertex in this.pointList)
 					{
-						if (p.X >= current.X - vertOffset && p.X <= current.X + vertOffset && p.Y >= current.Y - vertOffset && p.Y <= current.Y + vertOffset)
+						if (p.X >= vertex.X - vertOffset && p.X <= vertex.X + vertOffset && p.Y >= vertex.Y - vertOffset && p.Y <= vertex.Y + vertOffset)
 						{
 							// The first hit only selects; the next hit makes the wall.
 							if (this.selectedCount == 0)
 							{
-								this.selected[this.selectedCount] = current;
+								this.selected[this.selectedCount] = vertex;
 								this.selectedCount++;
 								this.pointsSelected = true;
 								return;
@@ -534,14 +534,14 @@ namespace EyeCUApp
 								}
 								else
 								{
-									bool flag = false;
-									Edge edge = new Edge(this.selected[0], current);
+									bool edgeExists = false;
+									Edge edge = new Edge(this.selected[0], vertex);
 									foreach (Edge edgePrime in edges)
 									{
 										if (edgePrime == edge)
-											flag = true;
+											edgeExists = true;
 									}
-									if (!flag)
+									if (!edgeExists)
 									{
 										this.edges.Add(edge);
 										this.newEdge = true;
@@ -610,16 +610,16 @@ namespace EyeCUApp
 						// afterwards, because a List cannot change while a foreach runs over it.
 						List<int> indices = new List<int>();
 						List<int> edgeIndices = new List<int>();
-						foreach (Point current in this.pointList)
+						foreach (Point vertex in this.pointList)
 						{
-							if (e.X >= current.X - vertOffset && e.X <= current.X + vertOffset && e.Y >= current.Y - vertOffset && e.Y <= current.Y + vertOffset)
+							if (e.X >= vertex.X - vertOffset && e.X <= vertex.X + vertOffset && e.Y >= vertex.Y - vertOffset && e.Y <= vertex.Y + vertOffset)
 							{
 								DialogResult result = MessageBox.Show("Are you sure you want to delete this point? This will delete all assets associated with it as well.", "Caution - Deletion", MessageBoxButtons.OKCancel);
 								if (result == DialogResult.OK)
 								{
 									foreach (Edge edge in edges)
 									{
-										if (edge.getPointA() == current || edge.getPointB() == current)
+										if (edge.getPointA() == vertex || edge.getPointB() == vertex)
 										{
 											foreach (Camera cam in camList)
 											{
@@ -651,7 +651,7 @@ namespace EyeCUApp
 										edges.Add(edge);
 									// The point is removed after the loop for the same reason. If
 									// several vertices match, the last one confirmed is removed.
-									index = pointList.IndexOf(current);
+									index = pointList.IndexOf(vertex);
 								}
 							}
 						}
@@ -814,16 +814,16 @@ namespace EyeCUApp
 				{
 					StreamWriter sWriter = new StreamWriter(fileStream);
 					sWriter.WriteLine(pointList.Count.ToString() + ',' + edges.Count.ToString() + ',' + camList.Count.ToString());
-					foreach (Point current in pointList)
+					foreach (Point p in pointList)
 					{
-						sWriter.Write(current.X.ToString() + ',' + current.Y.ToString());
+						sWriter.Write(p.X.ToString() + ',' + p.Y.ToString());
 						sWriter.Write("\r\n");
 					}
 					sWriter.Write("\r\n");
-					foreach (Edge current2 in edges)
+					foreach (Edge edge in edges)
 					{
-						sWriter.Write(current2.getPointA().X.ToString() + ',' + current2.getPointA().Y.ToString() + ',' + current2.getPointB().X.ToString()
-							+ ',' + current2.getPointB().Y.ToString());
+						sWriter.Write(edge.getPointA().X.ToString() + ',' + edge.getPointA().Y.ToString() + ',' + edge.getPointB().X.ToString()
+							+ ',' + edge.getPointB().Y.ToString());
 						sWriter.Write("\r\n");
 					}
 					sWriter.Write("\r\n");
@@ -1493,13 +1493,13 @@ namespace EyeCUApp
 		{
 			if (!(this.inFloorDrawing || this.inCamPlacement || deleteVerts || deleteWalls || deleteCams || toggleCamsMode))
 			{
-				foreach (Point current in this.pointList)
+				foreach (Point vertex in this.pointList)
 				{
-					if (e.X >= current.X - vertOffset && e.X <= current.X + vertOffset && e.Y >= current.Y - vertOffset && e.Y <= current.Y + vertOffset)
+					if (e.X >= vertex.X - vertOffset && e.X <= vertex.X + vertOffset && e.Y >= vertex.Y - vertOffset && e.Y <= vertex.Y + vertOffset)
 					{
-						xOffset = current.X - e.X;
-						yOffset = current.Y - e.Y;
-						currentMovingPoint = pointList.IndexOf(current);
+						xOffset = vertex.X - e.X;
+						yOffset = vertex.Y - e.Y;
+						currentMovingPoint = pointList.IndexOf(vertex);
 						dragging = true;
 					}
 				}
