@@ -1000,8 +1000,6 @@ namespace EyeCUApp
 				camSlope = (theCam.getHomeEdge().getSlope() + Math.Tan(Math.PI / 180 * (90 - theCam.getFOV() / 2))) / (1 - theCam.getHomeEdge().getSlope() * Math.Tan(Math.PI / 180 * (90.0 - theCam.getFOV() / 2)));
 				camSlope1 = (theCam.getHomeEdge().getSlope() + Math.Tan(Math.PI / 180 * (90.0 + theCam.getFOV() / 2))) / (1 - theCam.getHomeEdge().getSlope() * Math.Tan(Math.PI / 180 * (90.0 + theCam.getFOV() / 2)));
 			}
-			SolidBrush cool = new SolidBrush(theCam.getColor());
-			Pen pen = new Pen(cool, camDiam / 2);
 			// Intercepts b of y = slope·x + b, in whole pixels because the product is cast to int
 			// before the subtraction.
 			camIntercept = theCam.getCameraLoc().Y - (int)(interSlope * theCam.getCameraLoc().X);
@@ -1086,8 +1084,8 @@ namespace EyeCUApp
 					}
 					else
 					{
-						intersection = (double)Width;
-						interToWall2 = (interSlope * (double)Width) + camIntercept;
+						intersection = Width;
+						interToWall2 = (interSlope * Width) + camIntercept;
 					}
 				}
 				else
@@ -1178,8 +1176,8 @@ namespace EyeCUApp
 				}
 				else
 				{
-					intersection3 = (double)Width;
-					interToWall3 = camSlope * (double)Width + camIntercept1;
+					intersection3 = Width;
+					interToWall3 = camSlope * Width + camIntercept1;
 				}
 			}
 			// The same search again for the second side ray, using camSlope1 and camIntercept2.
@@ -1249,8 +1247,8 @@ namespace EyeCUApp
 				}
 				else
 				{
-					intersection6 = (double)Width;
-					interToWall6 = camSlope1 * (double)Width + camIntercept2;
+					intersection6 = Width;
+					interToWall6 = camSlope1 * Width + camIntercept2;
 				}
 			}
 			// The side points are stored before the polygon is built, because determineCamPolygon
@@ -1375,10 +1373,10 @@ namespace EyeCUApp
 				{                                                                                                               //		anything to make a proper polygon, we can just add this corner
 																																//		to the overall polygon list (not holder corner) as is, and
 																																//		move on to test the next edge for collisions.
-					double distTo0 = Math.Sqrt(Math.Pow((double)(holderCorner.X - 5 - theCam.getCameraLoc().X), 2) + Math.Pow((double)(holderCorner.Y - 5 - theCam.getCameraLoc().Y), 2));
-					double distTo1 = Math.Sqrt(Math.Pow((double)(holderCorner.X + 5 - theCam.getCameraLoc().X), 2) + Math.Pow((double)(holderCorner.Y + 5 - theCam.getCameraLoc().Y), 2));
-					double distTo2 = Math.Sqrt(Math.Pow((double)(holderCorner.X + 5 - theCam.getCameraLoc().X), 2) + Math.Pow((double)(holderCorner.Y - 5 - theCam.getCameraLoc().Y), 2));
-					double distTo3 = Math.Sqrt(Math.Pow((double)(holderCorner.X - 5 - theCam.getCameraLoc().X), 2) + Math.Pow((double)(holderCorner.Y + 5 - theCam.getCameraLoc().Y), 2));
+					double distTo0 = Math.Sqrt(Math.Pow(holderCorner.X - 5 - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y - 5 - theCam.getCameraLoc().Y, 2));
+					double distTo1 = Math.Sqrt(Math.Pow(holderCorner.X + 5 - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y + 5 - theCam.getCameraLoc().Y, 2));
+					double distTo2 = Math.Sqrt(Math.Pow(holderCorner.X + 5 - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y - 5 - theCam.getCameraLoc().Y, 2));
+					double distTo3 = Math.Sqrt(Math.Pow(holderCorner.X - 5 - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y + 5 - theCam.getCameraLoc().Y, 2));
 					if (distTo0 < distTo1 && distTo0 < distTo2 && distTo0 < distTo3)
 						polygonPoints.Add(new Point(holderCorner.X - 5, holderCorner.Y - 5));
 					else if (distTo1 < distTo0 && distTo1 < distTo2 && distTo1 < distTo3)
