@@ -1311,7 +1311,7 @@ namespace EyeCUApp
 			{
 				// The slope is taken from the camera to the point 5 px up and left of the corner,
 				// not to the corner itself.
-				double slopePtHolder = (holderCorner.Y - 5 - theCam.getCameraLoc().Y) / (double)(holderCorner.X - 5 - theCam.getCameraLoc().X);		// otherwise, get slope to holder corner
+				double slopePtHolder = (holderCorner.Y - vertOffset - theCam.getCameraLoc().Y) / (double)(holderCorner.X - vertOffset - theCam.getCameraLoc().X);		// otherwise, get slope to holder corner
 				int interceptPtHolder = theCam.getCameraLoc().Y - (int)(slopePtHolder * theCam.getCameraLoc().X);								//	  get intercept according to this slope and camera coord.
 
 				foreach (Edge edge in edges)																													// for every edge
@@ -1373,18 +1373,18 @@ namespace EyeCUApp
 				{                                                                                                               //		anything to make a proper polygon, we can just add this corner
 																																//		to the overall polygon list (not holder corner) as is, and
 																																//		move on to test the next edge for collisions.
-					double distTo0 = Math.Sqrt(Math.Pow(holderCorner.X - 5 - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y - 5 - theCam.getCameraLoc().Y, 2));
-					double distTo1 = Math.Sqrt(Math.Pow(holderCorner.X + 5 - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y + 5 - theCam.getCameraLoc().Y, 2));
-					double distTo2 = Math.Sqrt(Math.Pow(holderCorner.X + 5 - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y - 5 - theCam.getCameraLoc().Y, 2));
-					double distTo3 = Math.Sqrt(Math.Pow(holderCorner.X - 5 - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y + 5 - theCam.getCameraLoc().Y, 2));
+					double distTo0 = Math.Sqrt(Math.Pow(holderCorner.X - vertOffset - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y - vertOffset - theCam.getCameraLoc().Y, 2));
+					double distTo1 = Math.Sqrt(Math.Pow(holderCorner.X + vertOffset - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y + vertOffset - theCam.getCameraLoc().Y, 2));
+					double distTo2 = Math.Sqrt(Math.Pow(holderCorner.X + vertOffset - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y - vertOffset - theCam.getCameraLoc().Y, 2));
+					double distTo3 = Math.Sqrt(Math.Pow(holderCorner.X - vertOffset - theCam.getCameraLoc().X, 2) + Math.Pow(holderCorner.Y + vertOffset - theCam.getCameraLoc().Y, 2));
 					if (distTo0 < distTo1 && distTo0 < distTo2 && distTo0 < distTo3)
-						polygonPoints.Add(new Point(holderCorner.X - 5, holderCorner.Y - 5));
+						polygonPoints.Add(new Point(holderCorner.X - vertOffset, holderCorner.Y - vertOffset));
 					else if (distTo1 < distTo0 && distTo1 < distTo2 && distTo1 < distTo3)
-						polygonPoints.Add(new Point(holderCorner.X + 5, holderCorner.Y + 5));
+						polygonPoints.Add(new Point(holderCorner.X + vertOffset, holderCorner.Y + vertOffset));
 					else if (distTo2 < distTo1 && distTo2 < distTo0 && distTo2 < distTo3)
-						polygonPoints.Add(new Point(holderCorner.X + 5, holderCorner.Y - 5));
+						polygonPoints.Add(new Point(holderCorner.X + vertOffset, holderCorner.Y - vertOffset));
 					else
-						polygonPoints.Add(new Point(holderCorner.X - 5, holderCorner.Y + 5));
+						polygonPoints.Add(new Point(holderCorner.X - vertOffset, holderCorner.Y + vertOffset));
 				}
 				usedPoints.Add(holderCorner);                                                       // so no matter what happens with the corner, we now add that we've used it and
 																									//		must move on. also, given code flow above, if we don't find anything
